@@ -1,0 +1,5 @@
+#:project ../src/Metal_Grill_Sausage.csproj
+using UnityEngine;
+
+new GameObject().AddComponent<Packer.Metal_Grill_Sausage.Metal_Grill_SausagePlugin>();
+System.Console.WriteLine("Scene: " + Atlas.AtlasPlugin.Scenes[0]);

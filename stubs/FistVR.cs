@@ -1,0 +1,15 @@
+// Stand-in for the game: keeps where the player was sent.
+using UnityEngine;
+
+namespace FistVR
+{
+	public static class GM
+	{
+		public static MovementManager CurrentMovementManager = new MovementManager();
+	}
+	public class MovementManager
+	{
+		public Vector3 position, forward;
+		public void TeleportToPoint(Vector3 point, bool isAbsolute, Vector3 lookDir) { position = point; forward = lookDir; }
+	}
+}
