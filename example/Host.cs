@@ -1,5 +1,3 @@
 #:project ../src/Metal_Grill_Sausage.csproj
-using UnityEngine;
-
-new GameObject().AddComponent<Packer.Metal_Grill_Sausage.Metal_Grill_SausagePlugin>();
+new UnityEngine.GameObject().AddComponent<Packer.Metal_Grill_Sausage.Metal_Grill_SausagePlugin>();
 System.Console.WriteLine("Scene: " + Atlas.AtlasPlugin.Scenes[0]);

@@ -142,7 +142,7 @@ namespace Packer
 		}
 		void OnTriggerEnter(Collider collider)
 		{
-			// Any collider entering the box triggers the teleport, not only the player's.
+			if (collider.GetComponent<FVRPlayerHitbox>() == null) return;
 			GM.CurrentMovementManager.TeleportToPoint(teleportLocation.position, true, teleportLocation.forward);
 		}
 

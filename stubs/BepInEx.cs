@@ -5,7 +5,7 @@ namespace BepInEx
 {
 	public class BaseUnityPlugin : UnityEngine.MonoBehaviour
 	{
-		protected Logging.ManualLogSource Logger = new Logging.ManualLogSource();
+		protected Logging.ManualLogSource Logger;
 	}
 	public class BepInPlugin : Attribute
 	{

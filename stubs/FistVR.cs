@@ -7,6 +7,7 @@ namespace FistVR
 	{
 		public static MovementManager CurrentMovementManager = new MovementManager();
 	}
+	public class FVRPlayerHitbox : MonoBehaviour { }
 	public class MovementManager
 	{
 		public Vector3 position, forward;

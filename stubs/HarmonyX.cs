@@ -7,12 +7,7 @@ namespace HarmonyLib
 	{
 		extension(Harmony)
 		{
-			public static Harmony CreateAndPatchAll(Assembly assembly, string harmonyInstanceId)
-			{
-				Harmony harmony = new Harmony(harmonyInstanceId);
-				harmony.PatchAll(assembly);
-				return harmony;
-			}
+			public static void CreateAndPatchAll(Assembly assembly, string harmonyInstanceId) { new Harmony(harmonyInstanceId).PatchAll(assembly); }
 		}
 	}
 }
