@@ -79,9 +79,8 @@ namespace Packer
 
 		void Update()
 		{
-			// The clamp keeps the cooldown between 0 and 1 second, so it never goes negative. The
-			// assignment inside the call runs before the clamp result overwrites it.
-			if (timeout > 0f) timeout = Mathf.Clamp(timeout -= Time.deltaTime, 0f, 1f);
+			// The clamp keeps the cooldown between 0 and 1 second, so it never goes negative.
+			if (timeout > 0f) timeout = Mathf.Clamp(timeout - Time.deltaTime, 0f, 1f);
 		}
 		public void FixedUpdate()
 		{
