@@ -18,7 +18,7 @@ namespace Packer.Metal_Grill_Sausage
 	[BepInDependency("nrgill28.Atlas", "1.0.1")]
 	public class Metal_Grill_SausagePlugin : BaseUnityPlugin
 	{
-		internal static BepInEx.Logging.ManualLogSource Logger;
+		internal new static BepInEx.Logging.ManualLogSource Logger;
 		void Awake()
 		{
 			Logger = base.Logger;
